@@ -17,8 +17,8 @@ namespace Dangerous_Cuisine
         {
             var player = self.abstractCreature.realizedCreature;
 
-            // Hand 0 takes priority. Hand 1 is checked only when hand 0 is not holding a
-            // final-bite edible, so one bite spawns at most one lizard.
+            // Hand 0 takes priority. Hand 1 is checked only when hand 0 is not holding an
+            // edible, so one bite spawns at most one lizard.
             if (player.grasps[0] is not null && player.grasps[0].grabbed is IPlayerEdible firstFood && firstFood.BitesLeft == 1)
             {
                 // The lizard spawns at the player's current room tile.
@@ -30,7 +30,7 @@ namespace Dangerous_Cuisine
                 if (player.grasps[1].grabbed is IPlayerEdible food)
                 {
                     if (food.BitesLeft == 1 &&
-                        player.grasps[1].grabbed is IPlayerEdible)
+                        player.grasps[0]?.grabbed is not IPlayerEdible)
                     {
                         var lizard = new AbstractCreature(self.room.world, StaticWorld.GetCreatureTemplate(CreatureTemplate.Type.CyanLizard), null, self.abstractCreature.pos, self.room.game.GetNewID());
                         lizard.RealizeInRoom();

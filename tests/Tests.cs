@@ -10,7 +10,7 @@ public class BiteTests
     [InlineData(1, 1, 1)]
     [InlineData(2, 1, 0)]
     [InlineData(0, 1, 1)]
-    [InlineData(2, 2, 0)]
+    [InlineData(0, 2, 0)]
     public void LastBiteSpawnsOneCyanLizard(int hand0, int hand1, int lizards)
     {
         var player = new Player(new(), (4, 2));
